@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+
+public class LoadingScript : MonoBehaviour 
+{
+	AsyncOperation operation;
+	public GameObject slider;
+
+	string level_name;
+	
+	IEnumerator Start()
+	{
+		level_name = "Level_1";
+		// Always loads Level_1. The selected level is read from GlovalScripts.
+		operation = Application.LoadLevelAsync(level_name);
+		while (!operation.isDone) 
+		{
+			float val = operation.progress;
+    		slider.GetComponent<UISlider>().value = val;
+			
+			yield return 0;
+		}
+	}
+	
+	void Update()
+	{
+		// Start assigns operation before its first yield, so it is set before Update runs.
+		float val = operation.progress;
+    	slider.GetComponent<UISlider>().value = val;
+		
+	}
+}
