@@ -208,6 +208,7 @@ public class GameLogicScipt : MonoBehaviour
 		this.chached_show_flag = true;
 		this.chach_jindong_once_flag = true;
 		this.eat_once_flag = true;
+		this.missed_once_flag = true;
 		this.twFOV_once_flag = true;
 		this.myads = new myads();
 	}
