@@ -65,7 +65,7 @@ public static class Program
 		Console.WriteLine("unknown method: " + method);
 	}
 
-	static GameObject Find(string name)
+	public static GameObject Find(string name)
 	{
 		foreach (GameObject gameObject in Engine.sceneObjects)
 			if (gameObject.name == name) return gameObject;

@@ -29,13 +29,6 @@ static class Game
 		foreach (string command in commands) Program.Command(command);
 	}
 
-	public static GameObject Object(string name)
-	{
-		foreach (GameObject gameObject in Engine.sceneObjects)
-			if (gameObject.name == name) return gameObject;
-		return null;
-	}
-
 	public static T Find<T>() where T : class
 	{
 		foreach (GameObject gameObject in Engine.sceneObjects)

@@ -39,20 +39,20 @@ public class LevelMapTests
 	{
 		PlayerPrefs.SetInt("pass_level", 1);
 		Game.Load("LevelSelectScene");
-		Transform dialog = Game.Object("target_window").transform;
+		Transform dialog = Program.Find("target_window").transform;
 
 		Game.Run("click Select_Level_Func 3", "wait 0.5");
 		Assert.Equal(0f, dialog.localScale.x);
 
 		Game.Run("click Select_Level_Func 2", "wait 0.5");
 		Assert.Equal(0.8f, dialog.localScale.x, 3);
-		Assert.Equal("2", Game.Object("mission_label").GetComponent<UILabel>().text);
-		Assert.Equal("0", Game.Object("t_bass_count_label").GetComponent<UILabel>().text);
-		Assert.Equal("2", Game.Object("t_carp_count_label").GetComponent<UILabel>().text);
-		Assert.Equal("3 : 00", Game.Object("time_limit").GetComponent<UILabel>().text);
+		Assert.Equal("2", Program.Find("mission_label").GetComponent<UILabel>().text);
+		Assert.Equal("0", Program.Find("t_bass_count_label").GetComponent<UILabel>().text);
+		Assert.Equal("2", Program.Find("t_carp_count_label").GetComponent<UILabel>().text);
+		Assert.Equal("3 : 00", Program.Find("time_limit").GetComponent<UILabel>().text);
 
 		Game.Run("click Select_Level_Func 1");
-		Assert.Equal("2", Game.Object("mission_label").GetComponent<UILabel>().text);
+		Assert.Equal("2", Program.Find("mission_label").GetComponent<UILabel>().text);
 
 		Game.Run("click Dlg_Exit_Func", "wait 0.5");
 		Assert.Equal(0f, dialog.localScale.x);

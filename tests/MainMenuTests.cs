@@ -27,11 +27,11 @@ public class MainMenuTests
 		Assert.Contains("banner ad shown", Game.Output);
 
 		Game.Run("click Exit_Bttn_Func");
-		Assert.False(Game.Object("main_windows_pannel").activeSelf);
-		Assert.True(Game.Object("exit_window_pannel").activeSelf);
+		Assert.False(Program.Find("main_windows_pannel").activeSelf);
+		Assert.True(Program.Find("exit_window_pannel").activeSelf);
 		Game.Run("click Exit_Game_No_Bttn_Func");
-		Assert.True(Game.Object("main_windows_pannel").activeSelf);
-		Assert.False(Game.Object("exit_window_pannel").activeSelf);
+		Assert.True(Program.Find("main_windows_pannel").activeSelf);
+		Assert.False(Program.Find("exit_window_pannel").activeSelf);
 
 		Game.Run("click Start_Bttn_Func");
 		Assert.Contains("interstitial ad shown", Game.Output);
