@@ -2229,7 +2229,7 @@ public class GameLogicScipt : MonoBehaviour
 																	{
 																		if (GlovalScripts.level_select == 17)
 																		{
-																			if (GlovalScripts.crap_weight >= 30 && GlovalScripts.chach_Striped_bass_fish_num <= 5)
+																			if (GlovalScripts.crap_weight >= 30 && GlovalScripts.chach_crap_fish_num <= 5)
 																			{
 																				this.Succese_mission_Func();
 																			}
@@ -2242,7 +2242,7 @@ public class GameLogicScipt : MonoBehaviour
 																		{
 																			if (GlovalScripts.level_select == 18)
 																			{
-																				if (GlovalScripts.crap_weight >= 30 && GlovalScripts.chach_Striped_bass_fish_num <= 5 && GlovalScripts.striped_bass_weight >= 15 && GlovalScripts.chach_Striped_bass_fish_num <= 5)
+																				if (GlovalScripts.crap_weight >= 30 && GlovalScripts.chach_crap_fish_num <= 5)
 																				{
 																					this.Succese_mission_Func();
 																				}
@@ -2255,7 +2255,7 @@ public class GameLogicScipt : MonoBehaviour
 																			{
 																				if (GlovalScripts.level_select == 19)
 																				{
-																					if (GlovalScripts.crap_weight >= 30 && GlovalScripts.chach_Striped_bass_fish_num <= 7 && GlovalScripts.striped_bass_weight >= 40 && GlovalScripts.chach_Striped_bass_fish_num <= 4)
+																					if (GlovalScripts.crap_weight >= 40 && GlovalScripts.chach_Striped_bass_fish_num <= 7 && GlovalScripts.striped_bass_weight >= 30 && GlovalScripts.chach_crap_fish_num <= 4)
 																					{
 																						this.Succese_mission_Func();
 																					}
@@ -2268,7 +2268,7 @@ public class GameLogicScipt : MonoBehaviour
 																				{
 																					if (GlovalScripts.level_select == 20)
 																					{
-																						if (GlovalScripts.crap_weight >= 50 && GlovalScripts.chach_Striped_bass_fish_num <= 10 && GlovalScripts.striped_bass_weight >= 50 && GlovalScripts.chach_Striped_bass_fish_num <= 4)
+																						if (GlovalScripts.crap_weight >= 50 && GlovalScripts.chach_Striped_bass_fish_num <= 10 && GlovalScripts.striped_bass_weight >= 50 && GlovalScripts.chach_crap_fish_num <= 4)
 																						{
 																							this.Succese_mission_Func();
 																						}

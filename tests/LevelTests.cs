@@ -197,9 +197,13 @@ public class LevelTests
 	[InlineData(12, 0, 0, 0, 0, 0, 5, true)]
 	[InlineData(12, 0, 0, 0, 0, 0, 3, false)]
 	[InlineData(15, 3, 10, 0, 0, 0, 5, false)]
+	[InlineData(17, 0, 0, 5, 25, 1, 6, false)]
+	[InlineData(18, 0, 0, 2, 25, 1, 6, true)]
+	[InlineData(19, 6, 30, 2, 35, 1, 6, true)]
+	[InlineData(20, 5, 50, 2, 45, 1, 6, true)]
 	public void TheCatchMeetsTheLevelsGoalOrJustCounts(int level, int bass, int bassWeight, int carp, int carpWeight, int species, int weight, bool win)
 	{
-		GameLogicScipt game = Game.Level(level, 0f, false);
+		GameLogicScipt game = Game.Level(level, 600f, false);
 		GlovalScripts.chach_Striped_bass_fish_num = bass;
 		GlovalScripts.striped_bass_weight = bassWeight;
 		GlovalScripts.chach_crap_fish_num = carp;
