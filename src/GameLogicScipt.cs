@@ -1608,15 +1608,18 @@ public class GameLogicScipt : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unlocks by incrementing pass_level on every call. The level number is advanced before the
-	/// time lookup, so the table below is read for the new level. Past level 20, no branch matches
-	/// and level_time keeps its old value.
+	/// Unlocks the next level only when the level won is the newest reached. The level number is
+	/// advanced before the time lookup, so the table below is read for the new level. Past level
+	/// 20, no branch matches and level_time keeps its old value.
 	/// </summary>
 	public void Succese_Next_mission_func()
 	{
 		GlovalScripts.brifing_flag = true;
 		this.pause_flag = true;
-		PlayerPrefs.SetInt("pass_level", PlayerPrefs.GetInt("pass_level") + 1);
+		if (GlovalScripts.level_select > PlayerPrefs.GetInt("pass_level"))
+		{
+			PlayerPrefs.SetInt("pass_level", GlovalScripts.level_select);
+		}
 		GlovalScripts.level_select++;
 		GlovalScripts.chach_crap_fish_num = 0;
 		GlovalScripts.crap_weight = 0;

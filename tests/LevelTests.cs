@@ -248,6 +248,13 @@ public class LevelTests
 		Assert.Equal(0, GlovalScripts.chach_Striped_bass_fish_num);
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Equal("2", Game.Find<GameLogicScipt>().mission_label.text);
+
+		game = Game.Level(1, 0f, false);
+		GlovalScripts.chach_Striped_bass_fish_num = 1;
+		Game.Hook(game, 0, 3);
+		game.Ch_camera_end_func();
+		Game.Run("click Succese_Next_mission_func");
+		Assert.Equal(1, PlayerPrefs.GetInt("pass_level"));
 	}
 
 	[Fact]
