@@ -59,9 +59,8 @@ public class levelSelect : MonoBehaviour
 		{
 			main();
 		}		
-		// Runs every frame, so dimming follows level_select after a dialog selection. Buttons with
-		// index above level_select are half transparent.
-		for(int i = (GlovalScripts.level_select + 1) ; i < 20 ; i++)
+		// Buttons with index above pass_level, the levels not yet playable, are half transparent.
+		for(int i = (PlayerPrefs.GetInt("pass_level", 0) + 1) ; i < 20 ; i++)
 		{
 			level_bttn_sprite[i].alpha = 0.5f;
 		}
