@@ -1456,7 +1456,7 @@ public class GameLogicScipt : MonoBehaviour
 																			{
 																				if (GlovalScripts.level_select == 19)
 																				{
-																					GlovalScripts.level_time = 240f;
+																					GlovalScripts.level_time = 360f;
 																				}
 																				else
 																				{
@@ -1735,7 +1735,7 @@ public class GameLogicScipt : MonoBehaviour
 																			{
 																				if (GlovalScripts.level_select == 19)
 																				{
-																					GlovalScripts.level_time = 240f;
+																					GlovalScripts.level_time = 360f;
 																				}
 																				else
 																				{

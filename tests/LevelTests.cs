@@ -255,6 +255,9 @@ public class LevelTests
 		game.Ch_camera_end_func();
 		Game.Run("click Succese_Next_mission_func");
 		Assert.Equal(1, PlayerPrefs.GetInt("pass_level"));
+
+		Game.Level(18, 240f, false).Succese_Next_mission_func();
+		Assert.Equal(360f, GlovalScripts.level_time);
 	}
 
 	[Fact]
@@ -275,6 +278,9 @@ public class LevelTests
 		Assert.Equal(0, GlovalScripts.crap_weight);
 		Assert.Equal(90f, GlovalScripts.level_time);
 		Assert.Equal(0f, Time.timeScale);
+
+		Game.Level(19, 1f, false).Mission_Replay_func();
+		Assert.Equal(360f, GlovalScripts.level_time, 0);
 	}
 
 	[Theory]
