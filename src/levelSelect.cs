@@ -178,7 +178,7 @@ public class levelSelect : MonoBehaviour
 		}
 		else if(GlovalScripts.level_select == 8)
 		{
-			t_bass_count_label.text = "5";
+			t_bass_count_label.text = "3";
 			t_carp_count_label.text = "2";
 			t_bass_weight_label.text = "0";
 			t_carp_wieght_label.text = "0";

@@ -37,22 +37,22 @@ public class LevelMapTests
 	[Fact]
 	public void APlayableLevelOpensItsBriefingALockedOneNothing()
 	{
-		PlayerPrefs.SetInt("pass_level", 1);
+		PlayerPrefs.SetInt("pass_level", 7);
 		Game.Load("LevelSelectScene");
 		Transform dialog = Program.Find("target_window").transform;
 
-		Game.Run("click Select_Level_Func 3", "wait 0.5");
+		Game.Run("click Select_Level_Func 9", "wait 0.5");
 		Assert.Equal(0f, dialog.localScale.x);
 
-		Game.Run("click Select_Level_Func 2", "wait 0.5");
+		Game.Run("click Select_Level_Func 8", "wait 0.5");
 		Assert.Equal(0.8f, dialog.localScale.x, 3);
-		Assert.Equal("2", Program.Find("mission_label").GetComponent<UILabel>().text);
-		Assert.Equal("0", Program.Find("t_bass_count_label").GetComponent<UILabel>().text);
+		Assert.Equal("8", Program.Find("mission_label").GetComponent<UILabel>().text);
+		Assert.Equal("3", Program.Find("t_bass_count_label").GetComponent<UILabel>().text);
 		Assert.Equal("2", Program.Find("t_carp_count_label").GetComponent<UILabel>().text);
-		Assert.Equal("3 : 00", Program.Find("time_limit").GetComponent<UILabel>().text);
+		Assert.Equal("6 : 00", Program.Find("time_limit").GetComponent<UILabel>().text);
 
 		Game.Run("click Select_Level_Func 1");
-		Assert.Equal("2", Program.Find("mission_label").GetComponent<UILabel>().text);
+		Assert.Equal("8", Program.Find("mission_label").GetComponent<UILabel>().text);
 
 		Game.Run("click Dlg_Exit_Func", "wait 0.5");
 		Assert.Equal(0f, dialog.localScale.x);
