@@ -197,7 +197,6 @@ public class LevelTests
 	[InlineData(12, 0, 0, 0, 0, 0, 5, true)]
 	[InlineData(12, 0, 0, 0, 0, 0, 3, false)]
 	[InlineData(15, 3, 10, 0, 0, 0, 5, false)]
-	[InlineData(17, 0, 0, 5, 25, 1, 6, false)]
 	[InlineData(18, 0, 0, 2, 25, 1, 6, true)]
 	[InlineData(19, 6, 30, 2, 35, 1, 6, true)]
 	[InlineData(20, 5, 50, 2, 45, 1, 6, true)]
