@@ -183,7 +183,7 @@ public class GameLogicScipt : MonoBehaviour
 
 	private int fish_account_weight;
 
-	private int ab;
+	private int throw_power_direction;
 
 	private myads myads;
 
@@ -677,16 +677,16 @@ public class GameLogicScipt : MonoBehaviour
 			{
 				if (this.throw_power_sprit.fillAmount < 0.05f)
 				{
-					this.ab = 1;
+					this.throw_power_direction = 1;
 				}
 				else
 				{
 					if (this.throw_power_sprit.fillAmount > 0.95f)
 					{
-						this.ab = -1;
+						this.throw_power_direction = -1;
 					}
 				}
-				this.throw_power_sprit.fillAmount += Time.deltaTime * (float)this.ab;
+				this.throw_power_sprit.fillAmount += Time.deltaTime * (float)this.throw_power_direction;
 			}
 		}
 		else
