@@ -626,36 +626,29 @@ public class GameLogicScipt : MonoBehaviour
 			this.Mission_failed_win_Func();
 			GlovalScripts.level_time = 0f;
 		}
-		string timeString = this.GetTimeString(GlovalScripts.level_time);
+		this.GetTimeString(GlovalScripts.level_time);
 	}
 
 	/// <summary>
 	/// Formats seconds as "MM : SS" and writes the result straight to the timer label. Example:
-	/// 125.7 gives num = 2 and num2 = 5, producing "02 : 05". Negative input is never passed
-	/// because ElapsedTime clamps at 0.
+	/// 125.7 gives minutes = 2 and seconds = 5, producing "02 : 05". Negative input is never
+	/// passed because ElapsedTime clamps at 0.
 	/// </summary>
 	private string GetTimeString(float sec)
 	{
-		string result = "00:00:00";
-		int num = (int)sec / 60;
-		int num2 = (int)sec - num * 60;
-		int num3 = (int)((sec - (float)((int)sec)) * 100f);
-		string str = num3.ToString();
-		if (num3 < 10)
+		int minutes = (int)sec / 60;
+		int seconds = (int)sec - minutes * 60;
+		string seconds_text = seconds.ToString();
+		if (seconds < 10)
 		{
-			str = "0" + num3.ToString();
+			seconds_text = "0" + seconds.ToString();
 		}
-		string str2 = num2.ToString();
-		if (num2 < 10)
+		string minutes_text = minutes.ToString();
+		if (minutes < 10)
 		{
-			str2 = "0" + num2.ToString();
+			minutes_text = "0" + minutes.ToString();
 		}
-		string str3 = num.ToString();
-		if (num < 10)
-		{
-			str3 = "0" + num.ToString();
-		}
-		result = str3 + " : " + str2;
+		string result = minutes_text + " : " + seconds_text;
 		this.timeUILabel.text = result;
 		return result;
 	}
