@@ -679,7 +679,7 @@ public class GameLogicScipt : MonoBehaviour
 						this.throw_power_direction = -1;
 					}
 				}
-				this.throw_power_sprit.fillAmount += Time.deltaTime * (float)this.throw_power_direction;
+				this.throw_power_sprit.fillAmount += Time.deltaTime * this.throw_power_direction;
 			}
 		}
 		else
@@ -1098,7 +1098,7 @@ public class GameLogicScipt : MonoBehaviour
 			// The int cast truncates each step. Example at 60 fps: from 8 toward 145, 8 + 137 *
 			// 0.0167 is about 10.3, which becomes 10. Once the gap is under about 60 a step adds
 			// less than 1 and the value stops rising here, so the +1 ticks below take over.
-			this.meter_dleta = (int)Mathf.Lerp((float)this.meter_dleta, (float)this.meter, Time.deltaTime);
+			this.meter_dleta = (int)Mathf.Lerp(this.meter_dleta, this.meter, Time.deltaTime);
 		}
 		// Keeps the distance readout between 1 and 150. The value is also published through
 		// start_meter for other scripts.
@@ -1143,7 +1143,7 @@ public class GameLogicScipt : MonoBehaviour
 			if (this.chachpress_flag)
 			{
 				this.stick_Obj.transform.localRotation = Quaternion.Euler(this.stick_Obj.transform.localEulerAngles.x, this.stick_Obj.transform.localEulerAngles.y, Mathf.Lerp(this.stick_Obj.transform.localEulerAngles.z, this.throw_Z_val, Time.deltaTime * 5f));
-				this.fish_wait_time = (float)UnityEngine.Random.Range(10, 20);
+				this.fish_wait_time = UnityEngine.Random.Range(10, 20);
 				this.megaWireScript.strandedMesher.sides = 2;
 			}
 		}
