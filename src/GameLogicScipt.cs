@@ -5,9 +5,9 @@ public class GameLogicScipt : MonoBehaviour
 {
 	public AudioSource rill_audio_source;
 
-	public UnityEngine.GameObject pause_black_background;
+	public GameObject pause_black_background;
 
-	public UnityEngine.GameObject obj_3d;
+	public GameObject obj_3d;
 
 	public bool platform_Android_flag;
 
@@ -15,7 +15,7 @@ public class GameLogicScipt : MonoBehaviour
 
 	public MegaWire megaWireScript;
 
-	public UnityEngine.GameObject camera_Rot_Obj;
+	public GameObject camera_Rot_Obj;
 
 	public float power_bar_delta_val;
 
@@ -25,7 +25,7 @@ public class GameLogicScipt : MonoBehaviour
 
 	public TweenScale pause_twScal;
 
-	public UnityEngine.GameObject stick_Obj;
+	public GameObject stick_Obj;
 
 	public TweenScale missed_twScal;
 
@@ -61,21 +61,21 @@ public class GameLogicScipt : MonoBehaviour
 
 	public TweenFOV cma_feildOfView;
 
-	public UnityEngine.GameObject fish_rope_Obj;
+	public GameObject fish_rope_Obj;
 
-	public UnityEngine.GameObject real_rope;
+	public GameObject real_rope;
 
-	public UnityEngine.GameObject vurtual_rope;
+	public GameObject vurtual_rope;
 
-	public UnityEngine.GameObject fish_camera;
+	public GameObject fish_camera;
 
-	public UnityEngine.GameObject[] ch_fish;
+	public GameObject[] ch_fish;
 
-	public UnityEngine.GameObject ch_top_camera;
+	public GameObject ch_top_camera;
 
-	public UnityEngine.GameObject[] ch_dead_fish;
+	public GameObject[] ch_dead_fish;
 
-	public UnityEngine.GameObject camera_focous;
+	public GameObject camera_focous;
 
 	public float fish_wait_time;
 
@@ -155,11 +155,11 @@ public class GameLogicScipt : MonoBehaviour
 
 	public bool chaching_flag;
 
-	public UnityEngine.GameObject time_lable_obj;
+	public GameObject time_lable_obj;
 
-	public UnityEngine.GameObject[] fish_place;
+	public GameObject[] fish_place;
 
-	public UnityEngine.GameObject strike_Obj;
+	public GameObject strike_Obj;
 
 	private float y_delta_val;
 
