@@ -15,8 +15,7 @@ public class LoadingScript : MonoBehaviour
 		operation = Application.LoadLevelAsync(level_name);
 		while (!operation.isDone) 
 		{
-			float val = operation.progress;
-    		slider.GetComponent<UISlider>().value = val;
+			slider.GetComponent<UISlider>().value = operation.progress;
 			
 			yield return 0;
 		}
@@ -25,8 +24,7 @@ public class LoadingScript : MonoBehaviour
 	void Update()
 	{
 		// Start assigns operation before its first yield, so it is set before Update runs.
-		float val = operation.progress;
-    	slider.GetComponent<UISlider>().value = val;
+		slider.GetComponent<UISlider>().value = operation.progress;
 		
 	}
 }
